@@ -180,6 +180,7 @@ public class BackDrop_ColorChange : MonoBehaviour
         float r = 200f, g = 0f, b = 0f;
         GetComponent<Camera>().backgroundColor = new Color(r / 255f, g / 255f, b / 255f);
         BlackGround = false;
+        ChangeLineColor();
     }
 
     public void ChangeColor_9()
@@ -187,6 +188,7 @@ public class BackDrop_ColorChange : MonoBehaviour
         float r = 150f, g = 0f, b = 0f;
         GetComponent<Camera>().backgroundColor = new Color(r / 255f, g / 255f, b / 255f);
         BlackGround = false;
+        ChangeLineColor();
     }
 
     public void ChangeColor_10()
@@ -194,6 +196,7 @@ public class BackDrop_ColorChange : MonoBehaviour
         float r = 100f, g = 0f, b = 0f;
         GetComponent<Camera>().backgroundColor = new Color(r / 255f, g / 255f, b / 255f);
         BlackGround = true;
+        ChangeLineColor();
     }
 
     public void ChangeColor_11()
@@ -201,6 +204,7 @@ public class BackDrop_ColorChange : MonoBehaviour
         float r = 50f, g = 0f, b = 0f;
         GetComponent<Camera>().backgroundColor = new Color(r / 255f, g / 255f, b / 255f);
         BlackGround = true;
+        ChangeLineColor();
     }
 
     public void ChangeColor_12()
@@ -224,6 +228,7 @@ public class BackDrop_ColorChange : MonoBehaviour
         float r = 0f, g = 200f, b = 0f;
         GetComponent<Camera>().backgroundColor = new Color(r / 255f, g / 255f, b / 255f);
         BlackGround = false;
+        ChangeLineColor();
     }
 
     public void ChangeColor_15()
@@ -231,6 +236,7 @@ public class BackDrop_ColorChange : MonoBehaviour
         float r = 0f, g = 150f, b = 0f;
         GetComponent<Camera>().backgroundColor = new Color(r / 255f, g / 255f, b / 255f);
         BlackGround = false;
+        ChangeLineColor();
     }
 
     public void ChangeColor_16()
@@ -238,6 +244,7 @@ public class BackDrop_ColorChange : MonoBehaviour
         float r = 0f, g = 100f, b = 0f;
         GetComponent<Camera>().backgroundColor = new Color(r / 255f, g / 255f, b / 255f);
         BlackGround = true;
+        ChangeLineColor();
     }
 
     public void ChangeColor_17()
@@ -245,6 +252,7 @@ public class BackDrop_ColorChange : MonoBehaviour
         float r = 0f, g = 50f, b = 0f;
         GetComponent<Camera>().backgroundColor = new Color(r / 255f, g / 255f, b / 255f);
         BlackGround = true;
+        ChangeLineColor();
     }
 
     public void ChangeColor_18()
@@ -268,6 +276,7 @@ public class BackDrop_ColorChange : MonoBehaviour
         float r = 0f, g = 0f, b = 200f;
         GetComponent<Camera>().backgroundColor = new Color(r / 255f, g / 255f, b / 255f);
         BlackGround = false;
+        ChangeLineColor();
     }
 
     public void ChangeColor_21()
@@ -275,6 +284,7 @@ public class BackDrop_ColorChange : MonoBehaviour
         float r = 0f, g = 0f, b = 150f;
         GetComponent<Camera>().backgroundColor = new Color(r / 255f, g / 255f, b / 255f);
         BlackGround = false;
+        ChangeLineColor();
     }
 
     public void ChangeColor_22()
@@ -282,6 +292,7 @@ public class BackDrop_ColorChange : MonoBehaviour
         float r = 0f, g = 0f, b = 100f;
         GetComponent<Camera>().backgroundColor = new Color(r / 255f, g / 255f, b / 255f);
         BlackGround = true;
+        ChangeLineColor();
     }
 
     public void ChangeColor_23()
@@ -321,6 +332,7 @@ public class BackDrop_ColorChange : MonoBehaviour
         float r = 100f, g = 100f, b = 0f;
         GetComponent<Camera>().backgroundColor = new Color(r / 255f, g / 255f, b / 255f);
         BlackGround = true;
+        ChangeLineColor();
     }
 
     public void ChangeColor_28()
@@ -328,6 +340,7 @@ public class BackDrop_ColorChange : MonoBehaviour
         float r = 50f, g = 50f, b = 0f;
         GetComponent<Camera>().backgroundColor = new Color(r / 255f, g / 255f, b / 255f);
         BlackGround = true;
+        ChangeLineColor();
     }
 
     public void ChangeColor_29()
@@ -335,6 +348,7 @@ public class BackDrop_ColorChange : MonoBehaviour
         float r = 0f, g = 255f, b = 255f;
         GetComponent<Camera>().backgroundColor = new Color(r / 255f, g / 255f, b / 255f);
         BlackGround = false;
+        ChangeLineColor();
     }
 
     public void ChangeColor_30()
@@ -366,6 +380,7 @@ public class BackDrop_ColorChange : MonoBehaviour
         float r = 0f, g = 50f, b = 50f;
         GetComponent<Camera>().backgroundColor = new Color(r / 255f, g / 255f, b / 255f);
         BlackGround = true;
+        ChangeLineColor();
     }
 
     public void ChangeColor_34()
@@ -373,6 +388,7 @@ public class BackDrop_ColorChange : MonoBehaviour
         float r = 0f, g = 0f, b = 25f;
         GetComponent<Camera>().backgroundColor = new Color(r / 255f, g / 255f, b / 255f);
         BlackGround = true;
+        ChangeLineColor();
     }
 
     public void ChangeColor_35()
@@ -380,6 +396,7 @@ public class BackDrop_ColorChange : MonoBehaviour
         float r = 25f, g = 25f, b = 0f;
         GetComponent<Camera>().backgroundColor = new Color(r / 255f, g / 255f, b / 255f);
         BlackGround = true;
+        ChangeLineColor();
     }
 
     public void ChangeColor_36()

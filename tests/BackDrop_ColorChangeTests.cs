@@ -91,6 +91,12 @@ public class BackDrop_ColorChangeTests
         Assert.Equal(new Color(1f, 1f, 1f), Backdrop);
         Assert.False(backDrop.BlackGround);
         AssertLines(0.3f);
+
+        // Dark red after a light backdrop, then light red after a dark one.
+        mainCamera.SendMessage("ChangeColor_10");
+        AssertLines(0.8f);
+        mainCamera.SendMessage("ChangeColor_8");
+        AssertLines(0.3f);
     }
 
     [Fact]
