@@ -31,7 +31,7 @@ public class CanvasHW_change : MonoBehaviour
         {
             // Runs at most once. Screen_width starts at 0, so the first frame at a ratio of 0.65
             // or more passes.
-            if ((float)Screen.width / (float)Screen.height >= 0.65f && Screen_width != Screen.width && ScreenSalce_Changed == false)
+            if ((float)Screen.width / Screen.height >= 0.65f && Screen_width != Screen.width && ScreenSalce_Changed == false)
             {
                 ScreenSalce_Changed = true;
                 Screen_width = Screen.width;
@@ -39,12 +39,12 @@ public class CanvasHW_change : MonoBehaviour
                 X_Salce_at_Begin = transform.localScale.x;
                 Y_Salce_at_Begin = transform.localScale.y;
 
-                float X_temp = X_Salce_at_Begin;        //old screen : 2400*1080
+                //old screen : 2400*1080
                 // Multiplying before dividing keeps this a float. With 1080×1600, a Y scale of 1
                 // becomes 0.675.
                 float Y_temp = Y_Salce_at_Begin * Screen.width / Screen.height;   // new screen: 2400*? , y = 1080 * 2400/?
 
-                transform.localScale = new Vector3(X_temp, Y_temp, transform.localScale.z);
+                transform.localScale = new Vector3(X_Salce_at_Begin, Y_temp, transform.localScale.z);
             }
         }
 
